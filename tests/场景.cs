@@ -1,0 +1,34 @@
+using System.IO;
+using Xunit;
+
+// The scripts keep static singletons and share one save file, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from an empty save file and plays through the example's own host.</summary>
+public abstract class 场景
+{
+    protected readonly StringWriter 屏幕 = new StringWriter();
+    protected Host 游戏;
+
+    protected 场景()
+    {
+        File.Delete("SaveFile.es3");
+        游戏 = new Host(屏幕);
+    }
+
+    protected void 输入(params string[] lines)
+    {
+        foreach (var line in lines) 游戏.Run(line);
+    }
+
+    /// <summary>Starts the game anew in the same folder, as a second run would.</summary>
+    protected void 重启()
+    {
+        游戏 = new Host(屏幕);
+    }
+
+    protected void 创建角色()
+    {
+        输入("开始游戏.进入主界面", "昵称.下一个姓", "昵称.下一个名", "昵称.保存昵称");
+    }
+}
