@@ -52,5 +52,6 @@ public class ltemOW : MonoBehaviour
                 装备列表.liemlist.Remove(装备1);
             }
         }
+        管理装备.生成装备位();
     }
 }

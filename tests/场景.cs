@@ -27,6 +27,20 @@ public abstract class 场景
         游戏 = new Host(屏幕);
     }
 
+    /// <summary>Saves the given values, then comes back to 主界面 so that it loads them.</summary>
+    protected void 存入(params (string key, int value)[] values)
+    {
+        foreach (var (key, value) in values) ES3.Save(key, value);
+        输入("切换场景.进入主界面");
+    }
+
+    /// <summary>The last value shown for 类.字段.</summary>
+    protected string 最后(string key)
+    {
+        var lines = 屏幕.ToString().Split('\n');
+        return System.Array.FindLast(lines, line => line.StartsWith(key + ": "))?.Substring(key.Length + 2).TrimEnd('\r');
+    }
+
     protected void 创建角色()
     {
         输入("开始游戏.进入主界面", "昵称.下一个姓", "昵称.下一个名", "昵称.保存昵称");

@@ -42,3 +42,32 @@ public class 昵称Tests : 场景
         Assert.NotEqual("", 游戏.Find<属性>().显示昵称.text);
     }
 }
+
+public class 金币修改昵称Tests : 场景
+{
+    [Fact]
+    public void RenameForGold_Takes10000AndRenames()
+    {
+        创建角色();
+        存入(("金币", 10000));
+
+        输入("昵称.下一个姓", "昵称.下一个姓", "昵称.下一个名", "昵称.金币修改昵称");
+
+        Assert.Equal("南宫傲天", ES3.Load<string>("昵称"));
+        Assert.Equal("南宫傲天", 最后("属性.显示昵称"));
+        Assert.Equal(0, ES3.Load<int>("金币"));
+    }
+
+    [Fact]
+    public void RenameForGold_WithLessGold_ShowsHintAndKeepsGold()
+    {
+        创建角色();
+        存入(("金币", 9999));
+
+        输入("昵称.下一个姓", "昵称.下一个姓", "昵称.下一个名", "昵称.金币修改昵称");
+
+        Assert.Equal("shown", 最后("昵称.提示"));
+        Assert.Equal("龙傲天", ES3.Load<string>("昵称"));
+        Assert.Equal(9999, ES3.Load<int>("金币"));
+    }
+}
