@@ -34,6 +34,16 @@ public abstract class 场景
         输入("切换场景.进入主界面");
     }
 
+    /// <summary>Lets frames pass until done, for at most 5000 s.</summary>
+    protected void 等到(System.Func<bool> done)
+    {
+        for (int frame = 0; !done(); frame++)
+        {
+            Assert.True(frame < 250000, "never happened");
+            游戏.Run("0.02");
+        }
+    }
+
     /// <summary>The last value shown for 类.字段.</summary>
     protected string 最后(string key)
     {
