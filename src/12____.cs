@@ -308,13 +308,13 @@ public class 昵称 : MonoBehaviour
     }
     /// <summary>
     /// The indices are set one below the target because the next-functions increment first. x
-    /// becomes 1..32 and m becomes 1..33.
+    /// becomes 1..33 and m becomes 1..35.
     /// </summary>
     public void 随机()
     {
         // Random.Range(int, int) excludes the upper bound.
-        x = Random.Range(0, 32);
-        m = Random.Range(0, 33);
+        x = Random.Range(0, 33);
+        m = Random.Range(0, 35);
         下一个姓();
         下一个名();
     }
@@ -325,9 +325,9 @@ public class 昵称 : MonoBehaviour
     }
     public void 金币修改昵称()
     {
-        // Renaming costs 10000 gold. The deduction is saved and reloaded before 保存昵称, because that
-        // call loads another scene.
-        if (属性.sc.金币 >= 10000)
+        // Renaming costs 10000 gold and needs both parts chosen. The deduction is saved and reloaded
+        // before 保存昵称, because that call loads another scene.
+        if (属性.sc.金币 >= 10000 && x > 0 && m > 0)
         {
             属性.sc.金币 -= 10000;
             属性.sc.存储();

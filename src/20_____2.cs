@@ -16,6 +16,7 @@ public class 管理装备 : MonoBehaviour
         if (sc != null)
         {
             Destroy(this);
+            return;
         }
         sc = this;
     }

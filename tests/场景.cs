@@ -5,7 +5,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Each test starts from an empty save file and plays through the example's own host.</summary>
-public abstract class 场景
+public abstract class 场景 : System.IDisposable
 {
     protected readonly StringWriter 屏幕 = new StringWriter();
     protected Host 游戏;
@@ -24,7 +24,15 @@ public abstract class 场景
     /// <summary>Starts the game anew in the same folder, as a second run would.</summary>
     protected void 重启()
     {
+        Dispose();
         游戏 = new Host(屏幕);
+    }
+
+    /// <summary>Ends the run: its scene goes, as when the game quits, so no script of it outlives the test.</summary>
+    public void Dispose()
+    {
+        游戏.Scripts.ForEach(script => UnityEngine.Object.Destroy(script.gameObject));
+        UnityEngine.Object.EndFrame();
     }
 
     /// <summary>Saves the given values, then comes back to 主界面 so that it loads them.</summary>

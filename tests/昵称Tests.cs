@@ -70,4 +70,17 @@ public class 金币修改昵称Tests : 场景
         Assert.Equal("龙傲天", ES3.Load<string>("昵称"));
         Assert.Equal(9999, ES3.Load<int>("金币"));
     }
+
+    [Fact]
+    public void RenameForGold_WithAPartUnset_ShowsHintAndKeepsGold()
+    {
+        创建角色();
+        存入(("金币", 10000));
+
+        输入("昵称.下一个姓", "昵称.金币修改昵称");
+
+        Assert.Equal("shown", 最后("昵称.提示"));
+        Assert.Equal("龙傲天", ES3.Load<string>("昵称"));
+        Assert.Equal(10000, ES3.Load<int>("金币"));
+    }
 }
