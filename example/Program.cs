@@ -89,11 +89,17 @@ public class Host
         else Show();
     }
 
-    void Load(string name)
+    /// <summary>Removes the current scene's scripts, as loading another scene or quitting does.</summary>
+    public void Unload()
     {
         Scripts.ForEach(script => UnityEngine.Object.Destroy(script.gameObject));
         UnityEngine.Object.EndFrame();
         Scripts.Clear();
+    }
+
+    void Load(string name)
+    {
+        Unload();
         screen.Clear();
         Scene = name;
         output.WriteLine("== " + name);

@@ -29,11 +29,7 @@ public abstract class 场景 : System.IDisposable
     }
 
     /// <summary>Ends the run: its scene goes, as when the game quits, so no script of it outlives the test.</summary>
-    public void Dispose()
-    {
-        游戏.Scripts.ForEach(script => UnityEngine.Object.Destroy(script.gameObject));
-        UnityEngine.Object.EndFrame();
-    }
+    public void Dispose() => 游戏.Unload();
 
     /// <summary>Saves the given values, then comes back to 主界面 so that it loads them.</summary>
     protected void 存入(params (string key, int value)[] values)
