@@ -152,7 +152,7 @@ public class Host
                 if (!assets.TryGetValue(field.Name, out var asset))
                 {
                     assets[field.Name] = asset = (ScriptableObject)Activator.CreateInstance(type);
-                    if (asset is ltem item)
+                    if (asset is Item item)
                     {
                         item.装备名字 = field.Name;
                         item.装备数量 = 1;

@@ -6,6 +6,6 @@ using UnityEngine.UI;
 /// </summary>
 public class slot : MonoBehaviour
 {
-    public ltem 更新;
+    public Item 更新;
     public Text 数量;
 }

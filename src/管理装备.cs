@@ -5,7 +5,7 @@ public class 管理装备 : MonoBehaviour
 {
     private static 管理装备 sc;
     //生成装备
-    public lnvenroy 装备列表;//装备物体列表
+    public Inventory 装备列表;//装备物体列表
     public GameObject 装备位;
     public slot slotpf;
     public Text 装备详情;
@@ -24,7 +24,7 @@ public class 管理装备 : MonoBehaviour
     {  
         生成装备位();
     }
-    public static void 生成(ltem item)
+    public static void 生成(Item item)
     {
         slot newitem = Instantiate(sc.slotpf, sc.装备位.transform.position, Quaternion.identity);
         // The slot is parented under 装备位 so the container lays it out and the next rebuild clears

@@ -2,12 +2,12 @@ using System.Collections.Generic;
 using UnityEngine;
 
 [CreateAssetMenu(fileName = "装备", menuName = "装备/装备列表")]
-public class lnvenroy : ScriptableObject
+public class Inventory : ScriptableObject
 {
-    public List<ltem> liemlist = new List<ltem>();
+    public List<Item> liemlist = new List<Item>();
 }
 [CreateAssetMenu(fileName = "装备", menuName = "装备/创建装备")]
-public class ltem : ScriptableObject
+public class Item : ScriptableObject
 {
     public string 装备名字;
     public int 装备数量;
@@ -16,9 +16,9 @@ public class ltem : ScriptableObject
 public class ltemOW : MonoBehaviour
 {
 
-    public ltem 装备;
-    public ltem 装备1;
-    public lnvenroy 装备列表;
+    public Item 装备;
+    public Item 装备1;
+    public Inventory 装备列表;
     /// <summary>
     /// Each call adds at most one item: 装备 if it is absent, otherwise 装备1 if it is absent. The
     /// slots are then rebuilt to match the list.
