@@ -112,11 +112,11 @@ public class 绿野平原 : MonoBehaviour
         }
         // Integer Random.Range excludes its upper bound, hence the + 1: limits 1 and 20 give a
         // roll of 1 to 20 inclusive. All three values are rolled every frame, whether used or not.
-        int s0 = Random.Range(属性.sc.攻击力下限, 属性.sc.攻击力上限 + 1);
-        int s1 = Random.Range(怪物攻击力下限, 怪物攻击力上限 + 1);
-        // Crit roll from 1 to 100. A chance of 5 crits when s2 is 1 to 5, which is 5 in 100. Only
-        // one side strikes per frame, so sharing s2 ties nothing together.
-        int s2 = Random.Range(1, 101);
+        int 随机玩家攻击力 = Random.Range(属性.sc.攻击力下限, 属性.sc.攻击力上限 + 1);
+        int 随机怪物攻击力 = Random.Range(怪物攻击力下限, 怪物攻击力上限 + 1);
+        // Crit roll from 1 to 100. A chance of 5 crits when 随机玩家暴击 is 1 to 5, which is 5 in 100. Only
+        // one side strikes per frame, so sharing 随机玩家暴击 ties nothing together.
+        int 随机玩家暴击 = Random.Range(1, 101);
         // Wait is over: pick a monster, refill the player and start the fight.
         if (遇到怪物时间 <= 0)
         {
@@ -133,9 +133,9 @@ public class 绿野平原 : MonoBehaviour
                 怪物当前生命 = 怪物生命 = 150;
                 怪物先手 = 2;
                 怪物暴击 = 3;
-                // Every entry uses 200. Crit damage is applied as s1 * (怪物暴伤 / 100) with integer
-                // division, while the log text computes s1 * 怪物暴伤 / 100. Because 200 is a multiple
-                // of 100 the two agree: s1 = 12 gives 24 either way.
+                // Every entry uses 200. Crit damage is applied as 随机怪物攻击力 * (怪物暴伤 / 100) with integer
+                // division, while the log text computes 随机怪物攻击力 * 怪物暴伤 / 100. Because 200 is a multiple
+                // of 100 the two agree: 随机怪物攻击力 = 12 gives 24 either way.
                 怪物暴伤 = 200;
                 生成战斗信息.sc.信息 = "\n" + ("遇到怪物 小绵羊");
             }
@@ -379,7 +379,7 @@ public class 绿野平原 : MonoBehaviour
             攻击 = 1;
             // About 9,990,000 seconds (roughly 115 days) of deltaTime would pass before this drops
             // under 9999. In practice only a win or a loss leaves the fight state.
-            遇到怪物时间 = 9.999999e+6f;
+            遇到怪物时间 = 9999999;
             怪物文本();
             玩家文本();
         }
@@ -393,18 +393,18 @@ public class 绿野平原 : MonoBehaviour
                 {
                     if (攻击 == 1)
                     {
-                        if (属性.sc.暴击几率 >= s2)
+                        if (属性.sc.暴击几率 >= 随机玩家暴击)
                         {
                             // When defence is larger than the hit, nothing changes and 0 is
-                            // logged, so defence never heals. Example: s0 = 10, 暴击伤害 200 and
+                            // logged, so defence never heals. Example: 随机玩家攻击力 = 10, 暴击伤害 200 and
                             // defence 3 deal 17.
-                            if (s0 * (属性.sc.暴击伤害 / 100) - 怪物防御力 >= 0)
+                            if (随机玩家攻击力 * (属性.sc.暴击伤害 / 100) - 怪物防御力 >= 0)
                             {
-                                怪物当前生命 -= s0 * (属性.sc.暴击伤害 / 100) - 怪物防御力;
-                                生成战斗信息.sc.信息 = "\n" + "回合 " + 回合.ToString() + "\n" + 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (System.Convert.ToInt32(s0 * 属性.sc.暴击伤害 / 100) - 怪物防御力).ToString() + ("点暴击伤害");
+                                怪物当前生命 -= 随机玩家攻击力 * (属性.sc.暴击伤害 / 100) - 怪物防御力;
+                                生成战斗信息.sc.信息 = "\n回合 " + 回合.ToString() + "\n" + 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (随机玩家攻击力 * 属性.sc.暴击伤害 / 100 - 怪物防御力).ToString() + "点暴击伤害";
                                 // 成就.sc.当前攻 and 当前受 sum the damage dealt and taken. Zero-damage
                                 // hits add nothing.
-                                成就.sc.当前攻 += s0 * 属性.sc.暴击伤害 / 100 - 怪物防御力;
+                                成就.sc.当前攻 += 随机玩家攻击力 * 属性.sc.暴击伤害 / 100 - 怪物防御力;
                             }
                             else
                             {
@@ -412,11 +412,11 @@ public class 绿野平原 : MonoBehaviour
                             }
                             
                         }else
-                        if (s0 - 怪物防御力 >= 0)
+                        if (随机玩家攻击力 - 怪物防御力 >= 0)
                         {
-                            怪物当前生命 -= s0 - 怪物防御力;
-                            生成战斗信息.sc.信息 = "\n" + "回合 " + 回合.ToString() + "\n" + 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (s0 - 怪物防御力).ToString() + ("点伤害");
-                            成就.sc.当前攻 += s0 - 怪物防御力;
+                            怪物当前生命 -= 随机玩家攻击力 - 怪物防御力;
+                            生成战斗信息.sc.信息 = "\n回合 " + 回合.ToString() + "\n" + 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (随机玩家攻击力 - 怪物防御力).ToString() + "点伤害";
+                            成就.sc.当前攻 += 随机玩家攻击力 - 怪物防御力;
                         }
                         else
                         {
@@ -430,48 +430,48 @@ public class 绿野平原 : MonoBehaviour
                     }
                     else if (攻击 == 2)
                     {
-                        if (怪物暴击 >= s2)
+                        if (怪物暴击 >= 随机玩家暴击)
                         {
-                            if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                            if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                             {
-                                属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (System.Convert.ToInt32(s1 * 怪物暴伤 / 100) - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                             }
                             else
                             {
                                 生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点暴击伤害");
                             }
-                            // Pack: three more hits with the same roll s1 and the same crit
-                            // result, each against full defence. Example: s1 = 20 and defence 5
+                            // Pack: three more hits with the same roll 随机怪物攻击力 and the same crit
+                            // result, each against full defence. Example: 随机怪物攻击力 = 20 and defence 5
                             // give 15 × 4 = 60 per turn.
                             if (怪物 == 7)
                             {
-                                if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (System.Convert.ToInt32(s1 * 怪物暴伤 / 100) - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                    成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点暴击伤害");
                                 }
-                                if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (System.Convert.ToInt32(s1 * 怪物暴伤 / 100) - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                    成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点暴击伤害");
                                 }
-                                if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (System.Convert.ToInt32(s1 * 怪物暴伤 / 100) - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                    成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                                 }
                                 else
                                 {
@@ -481,44 +481,44 @@ public class 绿野平原 : MonoBehaviour
                         }
                         else
                         {
-                            if (s1 - 属性.sc.防御力 >= 0)
+                            if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                             {
-                                属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                             }
                             else
                             {
                                 生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点伤害");
                             }
-                            // Pack, non-crit case. All four hits use the same s1.
+                            // Pack, non-crit case. All four hits use the same 随机怪物攻击力.
                             if (怪物 == 7)
                             {
-                                if (s1 - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                    成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点伤害");
                                 }
-                                if (s1 - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                    成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点伤害");
                                 }
-                                if (s1 - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                    成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                                 }
                                 else
                                 {
@@ -537,13 +537,13 @@ public class 绿野平原 : MonoBehaviour
                 {
                     if (攻击 == 1)
                     {
-                        if (怪物暴击 >= s2)
+                        if (怪物暴击 >= 随机玩家暴击)
                         {
-                            if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                            if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                             {
-                                属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                生成战斗信息.sc.信息 = "\n" + "回合 " + 回合.ToString() + "\n" + 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + ((int)(s1 * 怪物暴伤 / 100) - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                生成战斗信息.sc.信息 = "\n回合 " + 回合.ToString() + "\n" + 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                             }
                             else
                             {
@@ -553,31 +553,31 @@ public class 绿野平原 : MonoBehaviour
                             // rule as the player-first branch.
                             if (怪物 == 7)
                             {
-                                if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                    成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点暴击伤害");
                                 }
-                                if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                    成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点暴击伤害");
                                 }
-                                if (s1 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 * (怪物暴伤 / 100) - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + ("点暴击伤害");
-                                    成就.sc.当前受 += s1 * 怪物暴伤 / 100 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 * (怪物暴伤 / 100) - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力).ToString() + "点暴击伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 * 怪物暴伤 / 100 - 属性.sc.防御力;
                                 }
                                 else
                                 {
@@ -588,11 +588,11 @@ public class 绿野平原 : MonoBehaviour
                         }
                         else
                         {
-                            if (s1 - 属性.sc.防御力 >= 0)
+                            if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                             {
-                                属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                生成战斗信息.sc.信息 = "\n" + "回合 " + 回合.ToString() + "\n" + 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                生成战斗信息.sc.信息 = "\n回合 " + 回合.ToString() + "\n" + 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                             }
                             else
                             {
@@ -601,31 +601,31 @@ public class 绿野平原 : MonoBehaviour
                             // Pack, non-crit case, monster striking first.
                             if (怪物 == 7)
                             {
-                                if (s1 - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                    成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点伤害");
                                 }
-                                if (s1 - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                    成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                                 }
                                 else
                                 {
                                     生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成 0 " + ("点伤害");
                                 }
-                                if (s1 - 属性.sc.防御力 >= 0)
+                                if (随机怪物攻击力 - 属性.sc.防御力 >= 0)
                                 {
-                                    属性.sc.当前生命 -= s1 - 属性.sc.防御力;
-                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (s1 - 属性.sc.防御力).ToString() + ("点伤害");
-                                    成就.sc.当前受 += s1 - 属性.sc.防御力;
+                                    属性.sc.当前生命 -= 随机怪物攻击力 - 属性.sc.防御力;
+                                    生成战斗信息.sc.信息 = 显示怪物昵称.text + " 对 " + 属性.sc.显示昵称.text + "造成" + (随机怪物攻击力 - 属性.sc.防御力).ToString() + "点伤害";
+                                    成就.sc.当前受 += 随机怪物攻击力 - 属性.sc.防御力;
                                 }
                                 else
                                 {
@@ -639,13 +639,13 @@ public class 绿野平原 : MonoBehaviour
                     }
                     else if (攻击 == 2)
                     {
-                        if (属性.sc.暴击几率 >= s2)
+                        if (属性.sc.暴击几率 >= 随机玩家暴击)
                         {
-                            if (s0 * (属性.sc.暴击伤害 / 100) - 怪物防御力 >= 0)
+                            if (随机玩家攻击力 * (属性.sc.暴击伤害 / 100) - 怪物防御力 >= 0)
                             {
-                                怪物当前生命 -= s0 * (属性.sc.暴击伤害 / 100) - 怪物防御力;
-                                生成战斗信息.sc.信息 = 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (System.Convert.ToInt32(s0 * 属性.sc.暴击伤害 / 100) - 怪物防御力).ToString() + ("点暴击伤害");
-                                成就.sc.当前攻 += s0 * 属性.sc.暴击伤害 / 100 - 怪物防御力;
+                                怪物当前生命 -= 随机玩家攻击力 * (属性.sc.暴击伤害 / 100) - 怪物防御力;
+                                生成战斗信息.sc.信息 = 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (随机玩家攻击力 * 属性.sc.暴击伤害 / 100 - 怪物防御力).ToString() + "点暴击伤害";
+                                成就.sc.当前攻 += 随机玩家攻击力 * 属性.sc.暴击伤害 / 100 - 怪物防御力;
                             }
                             else
                             {
@@ -654,11 +654,11 @@ public class 绿野平原 : MonoBehaviour
 
                         }
                         else
-                        if (s0 - 怪物防御力 >= 0)
+                        if (随机玩家攻击力 - 怪物防御力 >= 0)
                         {
-                            怪物当前生命 -= s0 - 怪物防御力;
-                            生成战斗信息.sc.信息 = 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (s0 - 怪物防御力).ToString() + ("点伤害");
-                            成就.sc.当前攻 += s0 - 怪物防御力;
+                            怪物当前生命 -= 随机玩家攻击力 - 怪物防御力;
+                            生成战斗信息.sc.信息 = 属性.sc.显示昵称.text + " 对 " + 显示怪物昵称.text + "造成" + (随机玩家攻击力 - 怪物防御力).ToString() + "点伤害";
+                            成就.sc.当前攻 += 随机玩家攻击力 - 怪物防御力;
                         }
                         else
                         {
@@ -849,7 +849,7 @@ public class 绿野平原 : MonoBehaviour
                     属性.sc.存储();
                     // Park the blow timer and clear the monster index, so nothing strikes until
                     // the next encounter sets them again.
-                    攻击倒计时 = 9.999999e+6f;
+                    攻击倒计时 = 9999999;
                     怪物 = 99999;
                     回合 = 1;
                     sl += 1;
@@ -867,7 +867,7 @@ public class 绿野平原 : MonoBehaviour
                     遇到怪物时间 = 属性.sc.遇到怪物时间;
                     成就.sc.存储();
                     属性.sc.存储();
-                    攻击倒计时 = 9.999999e+6f;
+                    攻击倒计时 = 9999999;
                     怪物 = 99999;
                     sb += 1;
                     jy += 1;
