@@ -9,9 +9,8 @@ public class 生成战斗信息 : MonoBehaviour {
     public Text 显示信息;
     public ScrollRect 滑动;
     public int 消除;
-    string vv;
-    float a;
-    int b;
+    float 消除计时;
+    int 提示次数;
     void Start () {
         sc = this;
     }
@@ -21,8 +20,7 @@ public class 生成战斗信息 : MonoBehaviour {
         // One pending line; a second write before this runs replaces the first.
         if(信息!="")
         {
-            vv = "\n" + 信息;
-            显示信息.text += vv;
+            显示信息.text += "\n" + 信息;
             信息 = "";
             Canvas.ForceUpdateCanvases();
             滑动.verticalNormalizedPosition = 0;
@@ -33,25 +31,23 @@ public class 生成战斗信息 : MonoBehaviour {
         // after 3 s.
         if (消除>10)
         {
-           if(b<4)
+           if(提示次数<4)
             {
-                vv = "\n3秒后销毁战斗信息\n";
-                显示信息.text += vv;
+                显示信息.text += "\n3秒后销毁战斗信息\n";
                 信息 = "";
                 Canvas.ForceUpdateCanvases();
                 滑动.verticalNormalizedPosition = 0;
                 Canvas.ForceUpdateCanvases();
-                b++;
+                提示次数++;
             }
 
-            a+=Time.deltaTime;
-            if (a>3)
+            消除计时+=Time.deltaTime;
+            if (消除计时>3)
             {
-                vv = "";
                 显示信息.text = "";
                 消除 = 0;
-                b = 0;
-                a = 0;
+                提示次数 = 0;
+                消除计时 = 0;
             }
             
         }
