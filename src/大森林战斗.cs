@@ -12,8 +12,8 @@ public class 大森林战斗 : MonoBehaviour {
     int 回合;
     public float 遇到怪物时间;
     public int 怪物;
-    float f;
-    float gg;
+    float 特效时间;
+    float 挂机秒数;
     public Text 挂机时间; public int sj;
     public Text 胜利; public int sl;
     public Text 失败; public int sb;
@@ -67,15 +67,15 @@ public class 大森林战斗 : MonoBehaviour {
 	void Update () {
         遇到怪物时间 -= Time.deltaTime;
         攻击倒计时 -= Time.deltaTime;
-        f -= Time.deltaTime;
+        特效时间 -= Time.deltaTime;
 
-        gg += Time.deltaTime;
+        挂机秒数 += Time.deltaTime;
         // Whole idle minutes for the display; resetting to 0 rather than subtracting 60 drops the
         // fraction of a frame past each minute.
-        if (gg >=60)
+        if (挂机秒数 >=60)
         {
             sj++;
-            gg = 0;
+            挂机秒数 = 0;
         }
         //攻击力随机
         int 随机玩家攻击力 = Random.Range(属性.sc.攻击力下限, 属性.sc.攻击力上限 + 1);
@@ -322,7 +322,7 @@ public class 大森林战斗 : MonoBehaviour {
                     玩家文本();
                     // Holds off the end-of-fight check for about 0.1 s, after the health texts and
                     // bars show the final hit.
-                    f = 0.1f;
+                    特效时间 = 0.1f;
                 }
                 else
                 {
@@ -394,13 +394,13 @@ public class 大森林战斗 : MonoBehaviour {
                     }
                     怪物文本();
                     玩家文本();
-                    f = 0.1f;
+                    特效时间 = 0.1f;
                 }
             }
 
 
             //单场战斗结束，战斗信息可以输出
-            if (f < 0)   //等于0的时候是死亡的时候，大于0是特效时间
+            if (特效时间 < 0)   //等于0的时候是死亡的时候，大于0是特效时间
             {
                 {
 

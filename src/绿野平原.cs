@@ -33,11 +33,11 @@ public class 绿野平原 : MonoBehaviour
     /// Delay before the death checks. It is set to 0.1 after each blow, so health is tested 0.1 s
     /// later, well before the next blow at 1 s. The side that dies never gets its reply.
     /// </summary>
-    float f;
+    float 特效时间;
     /// <summary>
     /// Seconds collected toward the next whole minute added to sj.
     /// </summary>
-    float gg;
+    float 挂机秒数;
     /// <summary>
     /// Start zeroes sj, sl, sb, jy and jb, so these counters cover only the time since this screen
     /// started. Persistent totals go to 属性.sc and 成就.sc.
@@ -100,15 +100,15 @@ public class 绿野平原 : MonoBehaviour
     {
         遇到怪物时间 -= Time.deltaTime;
         攻击倒计时 -= Time.deltaTime;
-        // f keeps falling between blows, so once it passes zero the death checks run every frame
+        // 特效时间 keeps falling between blows, so once it passes zero the death checks run every frame
         // until the next blow resets it.
-        f -= Time.deltaTime;
-        gg += Time.deltaTime;
+        特效时间 -= Time.deltaTime;
+        挂机秒数 += Time.deltaTime;
         // One minute for each 60 s of deltaTime, which follows Time.timeScale.
-        if(gg >= 60)
+        if(挂机秒数 >= 60)
         {
             sj += 1;
-            gg = 0;
+            挂机秒数 = 0;
         }
         // Integer Random.Range excludes its upper bound, hence the + 1: limits 1 and 20 give a
         // roll of 1 to 20 inclusive. All three values are rolled every frame, whether used or not.
@@ -531,7 +531,7 @@ public class 绿野平原 : MonoBehaviour
                     }
                     怪物文本();
                     玩家文本();
-                    f = 0.1f;
+                    特效时间 = 0.1f;
                 }
                 else
                 {
@@ -669,11 +669,11 @@ public class 绿野平原 : MonoBehaviour
                     }
                     怪物文本();
                     玩家文本();
-                    f = 0.1f;
+                    特效时间 = 0.1f;
                 }
             }
-            // Runs on every frame once f is negative, not only once per blow.
-            if (f < 0)
+            // Runs on every frame once 特效时间 is negative, not only once per blow.
+            if (特效时间 < 0)
             {
                 if (怪物当前生命 <= 0)
                 {

@@ -6,10 +6,9 @@ public class 训练场 : MonoBehaviour
     public float 攻击倒计时;
     float 挑战时间;
     int 回合;
-    int a;
     public float 遇到怪物时间;
     public int 怪物;
-    float g;
+    float 特效时间;
     [Header("玩家属性显示")]
     public Text 显示昵称;
     public Text 显示攻击力;
@@ -67,29 +66,29 @@ public class 训练场 : MonoBehaviour
         遇到怪物时间 = 遇到怪物时间 - Time.deltaTime;
         攻击倒计时 = 攻击倒计时 - Time.deltaTime;
         挑战时间 -= Time.deltaTime;
-        g -= Time.deltaTime;
+        特效时间 -= Time.deltaTime;
         // Player damage and the crit roll are drawn every frame but only used on frames where an
         // attack fires. Range with int arguments excludes the maximum, so the +1 makes 攻击力上限
         // reachable and the crit roll covers 1..100.
         int 玩家攻击 = Random.Range(属性.sc.攻击力下限, 属性.sc.攻击力上限 + 1);
-        int 暴击几率 = Random.Range(1, 101);
+        int 随机暴击 = Random.Range(1, 101);
         if (遇到怪物时间 <= 0)
         {
-            // The roll a is in 1..10. A value of 10 gives a boss (10%), 7-9 gives an elite (30%),
-            // and 1-6 gives a scarecrow (60%). The value of a is kept for the reward and timeout
+            // The roll 怪物 is in 1..10. A value of 10 gives a boss (10%), 7-9 gives an elite (30%),
+            // and 1-6 gives a scarecrow (60%). The value of 怪物 is kept for the reward and timeout
             // checks later.
-            a = Random.Range(1, 11);
-            if (a == 10)
+            怪物 = Random.Range(1, 11);
+            if (怪物 == 10)
             {              
                 显示怪物昵称.text = "BOSS H-666";
                 怪物防御力 = 5 * 强度;
                 怪物生命 = 520 * 强度;
                 生成战斗信息.sc.信息 = "\n遇到 BOSS H-666";
                 // The boss gets 30 seconds and the elite gets 60. The scarecrow leaves 挑战时间
-                // unchanged, and the timeout check below only acts on a==10 or a in 7..9.
+                // unchanged, and the timeout check below only acts on 怪物==10 or 怪物 in 7..9.
                 挑战时间 = 30;
             }
-            else if (a >= 7 && a <= 9)
+            else if (怪物 >= 7 && 怪物 <= 9)
             {//29%
                 显示怪物昵称.text = "精英 机器人";
                 怪物防御力 = 2 * 强度;
@@ -97,7 +96,7 @@ public class 训练场 : MonoBehaviour
                 生成战斗信息.sc.信息 = "\n遇到 精英-机器人";
                 挑战时间 = 60;
             }
-            else if (a < 7)
+            else if (怪物 < 7)
             {//60%
                 显示怪物昵称.text = "稻草人";
                 怪物防御力 = 0;
@@ -127,7 +126,7 @@ public class 训练场 : MonoBehaviour
             {
                 // A crit happens when the crit stat is at least the roll. For example, 暴击几率 30
                 // crits on rolls 1-30, which is 30%.
-                if (属性.sc.暴击几率 >= 暴击几率)
+                if (属性.sc.暴击几率 >= 随机暴击)
                 {
                     // This uses integer math. For example, attack 15 with 暴击伤害 150 gives
                     // 15*150/100=22, and minus defence 5 that is 17. A negative result deals 0
@@ -158,15 +157,15 @@ public class 训练场 : MonoBehaviour
                 攻击倒计时 = 1;
                 // The death and timeout checks wait 0.1s after a hit, so the updated HP text shows
                 // before the battle ends.
-                g = 0.1f;
+                特效时间 = 0.1f;
                 怪物文本();
                 玩家文本();
             }
-            if (g < 0)
+            if (特效时间 < 0)
             {
                 if (怪物当前生命 <= 0)
                 {
-                    if (a == 10)
+                    if (怪物 == 10)
                     {
                         属性.sc.当前经验 += 50 * 强度;
                         生成战斗信息.sc.信息 = "\n经验+ " + (50 * 强度).ToString() + " \n全体怪物加强\n全体怪物加强\n全体怪物加强\n全体怪物加强\n全体怪物加强\n全体怪物加强\n";
@@ -175,12 +174,12 @@ public class 训练场 : MonoBehaviour
                         强度 += 1;
                         ES3.Save<int>("强度", 强度);
                     }
-                    else if (a >= 7 && a <= 9)
+                    else if (怪物 >= 7 && 怪物 <= 9)
                     {
                         属性.sc.当前经验 += 2 * 强度;
                         生成战斗信息.sc.信息 = "\n经验+ " + (2 * 强度).ToString() + " \n";
                     }
-                    else if (a < 7)
+                    else if (怪物 < 7)
                     {
                         属性.sc.当前经验 += 1 * 强度;
                         生成战斗信息.sc.信息 = "\n经验+ " + (1 * 强度).ToString() + " \n";
@@ -197,14 +196,14 @@ public class 训练场 : MonoBehaviour
                 }
                 if (挑战时间 < 0)
                 {
-                    if (a == 10)
+                    if (怪物 == 10)
                     {
                         生成战斗信息.sc.信息 = "\n失败\n";
                         遇到怪物时间 = 属性.sc.遇到怪物时间;
                         属性.sc.存储();
                         回合 = 1;
                     }
-                    else if (a >= 7 && a <= 9)
+                    else if (怪物 >= 7 && 怪物 <= 9)
                     {
                         生成战斗信息.sc.信息 = "\n失败\n";
                         遇到怪物时间 = 属性.sc.遇到怪物时间;
