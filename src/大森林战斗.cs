@@ -557,7 +557,7 @@ public class 大森林战斗 : MonoBehaviour {
 
         // Ratio of current to max life, e.g. 30 / 50 gives 0.6. fillAmount is clamped to 0..1, so
         // the killing blow shows an empty bar while the text can read below zero.
-        玩家血条.fillAmount = (float)属性.sc.当前生命 / (float)属性.sc.生命;
+        玩家血条.fillAmount = (float)属性.sc.当前生命 / 属性.sc.生命;
 
         挂机时间.text = "已挂机:" + sj + "分钟";
         胜利.text = "胜利:" + sl;
@@ -574,6 +574,6 @@ public class 大森林战斗 : MonoBehaviour {
         显示怪物暴击几率.text = "暴击:" + 怪物暴击 + "%";
         显示怪物暴击伤害.text = "暴伤:" + 怪物暴伤 + "%";
         // Same ratio for the monster; its life can also end below zero.
-        怪物血条.fillAmount = (float)怪物当前生命 / (float)怪物生命;
+        怪物血条.fillAmount = (float)怪物当前生命 / 怪物生命;
     }
 }

@@ -147,9 +147,9 @@ public class 属性 : MonoBehaviour
         显示体质.text = "体质:" + 体质.ToString();
         显示敏捷.text = "敏捷:" + 敏捷.ToString();
         显示技能点.text = "技能点:" + 技能点.ToString();
-        // Both values are cast to float to avoid integer division. For example, 5/10 gives a fill
+        // The cast to float avoids integer division. For example, 5/10 gives a fill
         // of 0.5.
-        经验条.fillAmount = ( float ) 当前经验 / ( float ) 需要经验;
+        经验条.fillAmount = (float)当前经验 / 需要经验;
     }
 
 }

@@ -893,7 +893,7 @@ public class 绿野平原 : MonoBehaviour
         // The casts keep the division in floating point: 75 of 150 gives 0.5, where integer
         // division would give 0. Unity clamps fillAmount to 0–1, so negative health shows an empty
         // bar.
-        玩家血条.fillAmount = (float)属性.sc.当前生命 / (float)属性.sc.生命;
+        玩家血条.fillAmount = (float)属性.sc.当前生命 / 属性.sc.生命;
         挂机时间.text = ("已挂机:") + sj.ToString() + ("分钟");
         胜利.text = ("胜利:") + sl.ToString();
         失败.text = ("失败:") + sb.ToString();
@@ -915,6 +915,6 @@ public class 绿野平原 : MonoBehaviour
         显示怪物暴击伤害.text = ("暴伤:") + 怪物暴伤 + ("%");
         // Same float division as the player bar. A negative 怪物当前生命 after the killing blow shows as
         // an empty bar, while the text shows the negative number.
-        怪物血条.fillAmount =(float)怪物当前生命 / (float)怪物生命;
+        怪物血条.fillAmount = (float)怪物当前生命 / 怪物生命;
     }
 }
