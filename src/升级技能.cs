@@ -12,14 +12,14 @@ public class 升级技能 : MonoBehaviour
         if (属性.sc.技能点 >= 1)
         {
             // Random.Range with int bounds excludes the upper one, so this gives 2 to 5.
-            int rd = Random.Range(2, 6);
+            int 随机加成 = Random.Range(2, 6);
             属性.sc.技能点--;
             技能.sc.神力等级++;
             属性.sc.攻击力下限 += 2;
-            属性.sc.攻击力上限 += rd;
+            属性.sc.攻击力上限 += 随机加成;
 
             技能.sc.神力下加成 += 2;
-            技能.sc.神力上加成 += rd;
+            技能.sc.神力上加成 += 随机加成;
             属性.sc.存储();
             属性.sc.读取();
             属性.sc.文本();
@@ -51,11 +51,11 @@ public class 升级技能 : MonoBehaviour
         if (属性.sc.技能点 >= 1)
         {
             // Gives 5 to 20.
-            int rd = Random.Range(5, 21);
+            int 随机加成 = Random.Range(5, 21);
             属性.sc.技能点--;
             技能.sc.锻体等级++;
-            属性.sc.生命 += rd;
-            技能.sc.锻体加成 += rd;
+            属性.sc.生命 += 随机加成;
+            技能.sc.锻体加成 += 随机加成;
             属性.sc.存储();
             属性.sc.读取();
             属性.sc.文本();
@@ -70,11 +70,11 @@ public class 升级技能 : MonoBehaviour
         if (属性.sc.技能点 >= 1)
         {
             // Gives 1 to 3.
-            int rd = Random.Range(1, 4);
+            int 随机加成 = Random.Range(1, 4);
             属性.sc.技能点--;
             技能.sc.极速等级 ++;
-            属性.sc.先手 += rd;
-            技能.sc.极速加成 += rd;
+            属性.sc.先手 += 随机加成;
+            技能.sc.极速加成 += 随机加成;
             属性.sc.存储();
             属性.sc.读取();
             属性.sc.文本();
